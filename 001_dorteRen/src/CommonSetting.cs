@@ -1,0 +1,7 @@
+namespace dorteRen
+{
+    public static class CommonSetting
+    {
+        public static string ConnectionString;
+    }
+}

@@ -1,0 +1,9 @@
+using dorteRen.DataContract;
+using Common.SQL;
+
+namespace dorteRen.veldavel
+{
+    class ArticleManager
+    {
+    }
+}

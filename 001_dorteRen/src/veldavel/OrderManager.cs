@@ -1,0 +1,9 @@
+namespace dorteRen.veldavel
+{
+    /// <summary>
+    /// 合同管理
+    /// </summary>
+    class OrderManager
+    {
+    }
+}
