@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using MyDataGridView;
+using static pelriRen.MyDataGridView;
 
 namespace pelriRen
 {
