@@ -55,7 +55,7 @@ namespace dorteRen.veldavel
                 result.Action2 = SqlFunction.GetString(dataTable.Rows[0]["action_2"]);
                 result.Action3 = SqlFunction.GetString(dataTable.Rows[0]["action_3"]);
                 result.ActionText = SqlFunction.GetString(dataTable.Rows[0]["action_text"]);
-                result.MachineGuid = Guid.Parse(dataTable.Rows[0]["machine_obj_no"].ToString());
+                result.MachineGuid = SqlFunction.GetGuid(dataTable.Rows[0]["machine_obj_no"]);
                 result.MachineNo = SqlFunction.GetString(dataTable.Rows[0]["machine_no"]);
                 result.ModelType = SqlFunction.GetString(dataTable.Rows[0]["model_type"]);
                 result.ReceivedBy = SqlFunction.GetString(dataTable.Rows[0]["received_by"]);
