@@ -66,6 +66,8 @@ namespace pelriRen
         /// </summary>
         public void SetColumns(List<DataGridViewColumnDataContract> myColumns)
         {
+            // Without this a grid that already has a data source generates its columns again.
+            this.AutoGenerateColumns = false;
             this.Columns.Clear();
 
             foreach (DataGridViewColumnDataContract dgvdc in myColumns)
@@ -230,7 +232,7 @@ namespace pelriRen
             }        
 
             // An empty cell gets the column's ErrorTip, or has its error cleared when no tip is
-            // set. A cell that is not empty keeps whatever error it had before.
+            // set. A cell that is not empty has its error cleared.
             if (string.IsNullOrEmpty(e.FormattedValue.ToString()))
             {
                 if (!string.IsNullOrEmpty(myColumn.ErrorTip))
@@ -238,6 +240,8 @@ namespace pelriRen
                 else
                     Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = string.Empty;
             }
+            else
+                Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = string.Empty;
         }
         #endregion
 

@@ -281,9 +281,7 @@ namespace pelriRen
                         };
                         if (!string.IsNullOrEmpty(row["row_no"].ToString()))
                         {
-                            // Values outside -32768..32767 throw here; the catch below swallows it
-                            // and that row is not saved.
-                            dataContract.RowNo = new int?(Convert.ToInt16(row["row_no"]));
+                            dataContract.RowNo = new int?(Convert.ToInt32(row["row_no"]));
                         }
                         else
                         {

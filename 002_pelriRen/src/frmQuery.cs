@@ -56,7 +56,6 @@ namespace pelriRen
         /// </summary>
         public void DoQuery()
         {
-            gridContent.EndEdit();
             List<SqlParameter> parameters = new List<SqlParameter>();
             parameters.Add(new SqlParameter("@event_type", eventType));
             string where = "where event_type = @event_type";
@@ -88,7 +87,12 @@ namespace pelriRen
 
         private void frmQuery_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.F3) DoQuery();
+            if (e.KeyCode == Keys.F3)
+            {
+                // Leaving the grid ends the cell edit, so the typed value reaches the table.
+                btnQuery.Focus();
+                DoQuery();
+            }
             else if (e.KeyCode == Keys.Escape) Close();
         }
 
