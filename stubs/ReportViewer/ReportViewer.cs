@@ -16,20 +16,11 @@ namespace Microsoft.Reporting.WinForms
 {
     public enum ProcessingMode
     {
-        Local,
-        Remote
+        Local
     }
 
     public class ReportParameter
     {
-        public ReportParameter(string name, string value)
-        {
-            Name = name;
-            Value = value;
-        }
-
-        public string Name { get; }
-        public string Value { get; }
     }
 
     public class ReportDataSource
