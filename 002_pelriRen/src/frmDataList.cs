@@ -255,6 +255,9 @@ namespace pelriRen
             if ((dataList != null) && (dataList.Tables.Count > 0))
             {
                 this.gridEE.DataSource = dataList.Tables[0];
+                // With EditOnEnter, Mono opens the first cell's editor before it has its value and
+                // writes the empty text back into a one-row table; cancelling that edit keeps the code.
+                this.gridEE.CancelEdit();
             }
         }
 

@@ -104,6 +104,22 @@ namespace pelriRen.Tests
             Dialogs.Answer(DialogResult.Yes, () => form.Close());
         }
 
+        [Fact]
+        public void OneEntryListKeepsItsCodeOnceShownAndSaves()
+        {
+            string group;
+            frmDataList form = OpenList(out group, "N1");
+            for (int i = 0; i < 10; i++)
+                Application.DoEvents();
+            Button save = Dialogs.Find<Button>(form, "btnSave");
+            save.Focus();
+            Application.DoEvents();
+            Assert.Equal("N1", Rows(form).Rows[0]["code"]);
+            Assert.Equal(new[] { "数据成功." }, Dialogs.Answer(DialogResult.OK, () => save.PerformClick()));
+            Assert.Equal("N1", new DataListManager().GetDataList(group).Tables[0].Rows[0]["code"]);
+            form.Dispose();
+        }
+
         /// <summary>
         /// Types into a cell as the user does, then leaves the row so the edit is kept.
         /// </summary>
