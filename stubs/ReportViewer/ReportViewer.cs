@@ -41,15 +41,15 @@ namespace Microsoft.Reporting.WinForms
 
     public class LocalReport
     {
-        private readonly List<ReportParameter> parameters = new List<ReportParameter>();
-
         public string ReportPath { get; set; }
         public string ReportEmbeddedResource { get; set; }
         public Collection<ReportDataSource> DataSources { get; } = new Collection<ReportDataSource>();
 
+        /// <summary>
+        /// The grid shows the data source's rows only, so parameters are not kept.
+        /// </summary>
         public void SetParameters(IEnumerable<ReportParameter> reportParameters)
         {
-            parameters.AddRange(reportParameters);
         }
 
         internal XDocument LoadDefinition()
