@@ -105,7 +105,7 @@ namespace pelriRen.Tests
             TechnicianManager technicians = new TechnicianManager();
             TechnicianDataContract technician = new TechnicianDataContract { TechnicianGuid = Guid.NewGuid(), TechnicianNo = Unique("E"), Active = 1 };
             Assert.True(technicians.UpdateTechnician(technician).Reslut);
-            Assert.True(technicians.SetTechnicianInactive(new CustomerDataContract { CustomerGuid = technician.TechnicianGuid }).Reslut);
+            Assert.True(technicians.SetTechnicianInactive(technician).Reslut);
             Assert.Equal(0, technicians.GetTechnician(technician).Active);
             Assert.True(technicians.DeleteTechnician(technician).Reslut);
             Assert.Null(technicians.GetTechnician(technician).TechnicianNo);

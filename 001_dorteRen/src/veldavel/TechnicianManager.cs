@@ -71,11 +71,11 @@ namespace dorteRen.veldavel
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public CallResultDataContract SetTechnicianInactive(CustomerDataContract request)
+        public CallResultDataContract SetTechnicianInactive(TechnicianDataContract request)
         {
             CallResultDataContract result = new CallResultDataContract();
             SqlParameter[] parameters ={
-                                new System.Data.SqlClient.SqlParameter("@technician_obj_no",request.CustomerGuid),
+                                new System.Data.SqlClient.SqlParameter("@technician_obj_no",request.TechnicianGuid),
                                 new System.Data.SqlClient.SqlParameter("@set_to_inactive","1")
                             };
             result.Reslut = sqlOperater.ExecuteNonQuery(System.Data.CommandType.StoredProcedure, "sp_delete_technician", parameters) > 0;
