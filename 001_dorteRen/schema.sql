@@ -147,6 +147,7 @@ create table customer_event (
   customer_feedback varchar(1000),
   solution varchar(1000),
   event_remark varchar(1000),
+  website varchar(200),
   primary key (obj_no)
 );
 
@@ -513,9 +514,10 @@ create procedure sp_update_customer_event(
   in event_end datetime,
   in customer_feedback varchar(1000),
   in solution varchar(1000),
-  in event_remark varchar(1000))
-replace into customer_event (obj_no, event_no, event_type, creater, customer_obj_no, machine_obj_no, address, postal_code, contact, phone, fax, mobile, email, area, event_start, event_end, customer_feedback, solution, event_remark)
-values (obj_no, event_no, event_type, creater, customer_obj_no, machine_obj_no, address, postal_code, contact, phone, fax, mobile, email, area, event_start, event_end, customer_feedback, solution, event_remark);
+  in event_remark varchar(1000),
+  in website varchar(200))
+replace into customer_event (obj_no, event_no, event_type, creater, customer_obj_no, machine_obj_no, address, postal_code, contact, phone, fax, mobile, email, area, event_start, event_end, customer_feedback, solution, event_remark, website)
+values (obj_no, event_no, event_type, creater, customer_obj_no, machine_obj_no, address, postal_code, contact, phone, fax, mobile, email, area, event_start, event_end, customer_feedback, solution, event_remark, website);
 //
 
 create procedure sp_delete_customer_event(

@@ -122,11 +122,11 @@ namespace pelriRen
                     break;
 
                 case ColumnType.BUTTON:
-                    c = new DataGridViewImageColumn();
+                    c = new DataGridViewButtonColumn();
                     break;
 
                 case ColumnType.LINK:
-                    c = new DataGridViewImageColumn();
+                    c = new DataGridViewLinkColumn();
                     break;
 
                 default:

@@ -136,12 +136,13 @@ namespace pelriRen
                 txtEmail.Text = pm1.Email;
                 txtCustomerFeedback.Text = pm1.CustomerFeedback;
 
-                // The machine text and tag are only written when the record has a machine.
+                // A record without a machine clears the machine text and tag.
                 if (pm1.MachineGuid != null && pm1.MachineGuid != Guid.Empty)
                 {
                     txtMachine.Text = string.Format("[{0}]{1}", pm1.MachineNo,
                         pm1.ModelType);
                 }
+                else txtMachine.Text = "";
 
                 txtMachineRemark.Text = pm1.MachineInformation;
                 txtSolution.Text = pm1.Solution;
@@ -151,6 +152,7 @@ namespace pelriRen
 
                 if (pm1.MachineGuid != null && pm1.MachineGuid != Guid.Empty)
                     txtMachine.Tag = pm1.MachineGuid;
+                else txtMachine.Tag = "";
 
 
                 // The start is set before the end. Any shift the ValueChanged handler makes to the
@@ -419,12 +421,10 @@ namespace pelriRen
         private bool ExistsNo(string strNo)
         {
             bool result = true;
-            // Single quotes are doubled so the number can sit inside the SQL literal. Any returned
-            // row means the number is taken.
-            string strSQL = string.Format("select 1 from task where task_no = '{0}'",
-                strNo.Replace("'", "''"));
+            // The number goes in as a parameter. Any returned row means an event already has it.
+            string strSQL = "select 1 from customer_event where event_no = @event_no";
             dorteRen.veldavel.ixsaliaManager ixsaLia = new dorteRen.veldavel.ixsaliaManager();
-            object obj = ixsaLia.ExecuteScalar(strSQL);
+            object obj = ixsaLia.ExecuteScalar(strSQL, new System.Data.SqlClient.SqlParameter("@event_no", strNo));
             if (obj == null || obj == DBNull.Value)
                 result = false;
             return result;
@@ -459,6 +459,7 @@ namespace pelriRen
             customerEvent.Fax = txtFax.Text;
             customerEvent.Mobile = txtMobile.Text;
             customerEvent.Email = txtEmail.Text;
+            customerEvent.Website = txtWebsite.Text;
             // The area is saved as the combo's text, not its selected code.
             customerEvent.Area = cmbArea.Text;
             customerEvent.CustomerFeedback = txtCustomerFeedback.Text;
@@ -472,13 +473,10 @@ namespace pelriRen
         private void DoCustomerSearch(string searchString)
         {
             dorteRen.veldavel.ixsaliaManager ixsaLia = new dorteRen.veldavel.ixsaliaManager();
-            // The box text is wrapped in % for a contains match on every listed column, with
-            // quotes doubled. The result is capped at 1000 rows.
-            string strSQL =
-                string.Format(
-                    "select top 1000 * from customer where customer_no like '{0}' or customer_name like '{0}' or address like '{0}' or contact like '{0}' or phone like '{0}' or mobile like '{0}' order by customer_no",
-                    "%" + txtCustomer.Text.Replace("'", "''") + "%");
-            System.Data.DataSet ds = ixsaLia.ExecuteQueryString(strSQL);
+            // The box text is wrapped in % for a contains match on every listed column, and goes in
+            // as a parameter. The result is capped at 1000 rows.
+            System.Data.DataSet ds = ixsaLia.ExecuteQueryString(ConstSqlQueryString.CustomerSearch2,
+                new System.Data.SqlClient.SqlParameter("@keyword", "%" + txtCustomer.Text + "%"));
             if (ds != null && ds.Tables.Count > 0)
             {
                 if (ds.Tables[0].Rows.Count == 0)

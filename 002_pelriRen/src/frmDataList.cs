@@ -133,17 +133,18 @@ namespace pelriRen
                         this.DeleteSourceData(dataContract.Code, dataContract.Description);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ExceptionJob.ReportException(this.Name, ex, null);
                 }
             }
         }
 
         private void DoSave()
         {
-            if (this.CheckInputData())
+            // A row that fails to save is reported by SaveGridData; the form then keeps the edits.
+            if (this.CheckInputData() && this.SaveGridData())
             {
-                this.SaveGridData();
                 MessageBox.Show("数据成功.", this.Text);
                 // Reloading replaces the table with one whose rows are all Unchanged, so closing
                 // no longer prompts.
@@ -261,8 +262,9 @@ namespace pelriRen
             }
         }
 
-        private void SaveGridData()
+        private bool SaveGridData()
         {
+            bool saved = true;
             if (this.gridEE.DataSource != null)
             {
                 DataTable gridDataSource = this.GetGridDataSource();
@@ -304,12 +306,17 @@ namespace pelriRen
                         {
                             manager.UpdateDataList(dataContract);
                         }
+                        // A saved row is not saved again when a later row fails and the user retries.
+                        row.AcceptChanges();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        saved = false;
+                        ExceptionJob.ReportException(this.Name, ex, row["code"].ToString());
                     }
                 }
             }
+            return saved;
         }
 
         /// <summary>

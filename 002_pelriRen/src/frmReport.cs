@@ -144,22 +144,28 @@ namespace pelriRen
                     else if (line.IndexOf("papername=") != -1)
                     {
                         // The paper size is created only when the file has a papername, width or
-                        // height line.
+                        // height line. A standard paper name selects that paper, so the printer uses
+                        // its own size when the file leaves width and height empty or out.
                         if (report.ReportPaperSize == null)
                             report.ReportPaperSize = new PaperSize();
                         report.ReportPaperSize.PaperName = line.Replace("papername=", "").Trim();
+                        PaperKind kind;
+                        if (Enum.TryParse(report.ReportPaperSize.PaperName, true, out kind))
+                            report.ReportPaperSize.RawKind = (int)kind;
                     }
                     else if (line.IndexOf("width=") != -1)
                     {
                         if (report.ReportPaperSize == null)
                             report.ReportPaperSize = new PaperSize();
-                        report.ReportPaperSize.Width = Convert.ToInt16(Convert.ToDouble(line.Replace("width=", "")) * ConstP / ConstQ * ConstR);
+                        if (line.Replace("width=", "").Trim() != "")
+                            report.ReportPaperSize.Width = Convert.ToInt16(Convert.ToDouble(line.Replace("width=", "")) * ConstP / ConstQ * ConstR);
                     }
                     else if (line.IndexOf("height=") != -1)
                     {
                         if (report.ReportPaperSize == null)
                             report.ReportPaperSize = new PaperSize();
-                        report.ReportPaperSize.Height = Convert.ToInt16(Convert.ToDouble(line.Replace("height=", "")) * ConstP / ConstQ * ConstR);
+                        if (line.Replace("height=", "").Trim() != "")
+                            report.ReportPaperSize.Height = Convert.ToInt16(Convert.ToDouble(line.Replace("height=", "")) * ConstP / ConstQ * ConstR);
                     }
                 }
             }

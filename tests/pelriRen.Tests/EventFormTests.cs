@@ -49,8 +49,10 @@ namespace pelriRen.Tests
 
             form.SetCustomer(customer, 0);
             Dialogs.Find<TextBox>(form, "txtCustomerFeedback").Text = "满意";
+            Dialogs.Find<TextBox>(form, "txtWebsite").Text = "www.example.cn";
             Assert.Equal(new[] { "数据保存成功." }, Dialogs.Answer(DialogResult.OK, () => Dialogs.Key(form, Keys.F12)));
             Assert.Equal("客户回访信息-" + eventNo, form.Text);
+            Assert.Equal("www.example.cn", Dialogs.Find<TextBox>(form, "txtWebsite").Text);
             Dialogs.Answer(DialogResult.OK, () => Dialogs.Find<Button>(form, "btnSave").PerformClick());
 
             Assert.Equal(1L, Count(eventNo));
@@ -71,12 +73,13 @@ namespace pelriRen.Tests
         }
 
         [Fact]
-        public void NumberTakenByATaskIsRefusedWhenNumbersAreNotAutomatic()
+        public void NumberTakenByAnEventIsRefusedWhenNumbersAreNotAutomatic()
         {
             CustomerDataContract customer = ManagerTests.NewCustomer();
             frmCustomerEvent form = OpenNew(0);
-            TaskDataContract task = ManagerTests.NewTask(customer, null, null);
-            Dialogs.Find<TextBox>(form, "txtNo").Text = task.TaskNo;
+            string taken = ManagerTests.Unique("HF");
+            new CustomerEventManager().UpdateCustomerEvent(new CustomerEventDataControl { EventGuid = Guid.NewGuid(), EventNo = taken, CustomerGuid = customer.CustomerGuid, EventStart = DateTime.Now });
+            Dialogs.Find<TextBox>(form, "txtNo").Text = taken;
             form.SetCustomer(customer, 0);
             string auto = PublicSetting.taskNumberAuto;
             try
@@ -112,6 +115,24 @@ namespace pelriRen.Tests
             Assert.Equal("[" + machine.MachineNo + "]X1", Dialogs.Find<TextBox>(form, "txtMachine").Text);
             Assert.Equal("李四", Dialogs.Find<TextBox>(form, "txtContact").Text);
             Assert.Equal("客户备注", Dialogs.Find<TextBox>(form, "txtCustomerRemark").Text);
+        }
+
+        [Fact]
+        public void AnEventWithoutMachineLoadedAfterOneWithItKeepsNoMachine()
+        {
+            CustomerDataContract customer = ManagerTests.NewCustomer();
+            frmCustomerEvent form = OpenNew(0);
+            form.SetMachine(ManagerTests.NewMachine(customer));
+            Dialogs.Find<TextBox>(form, "txtNo").Text = ManagerTests.Unique("HF");
+            Dialogs.Answer(DialogResult.OK, () => Dialogs.Key(form, Keys.F12));
+            CustomerEventDataControl plain = new CustomerEventDataControl { EventGuid = Guid.NewGuid(), EventNo = ManagerTests.Unique("HF"), CustomerGuid = customer.CustomerGuid, EventStart = DateTime.Now };
+            new CustomerEventManager().UpdateCustomerEvent(plain);
+
+            form.SetCustomerEvent(plain.EventGuid, 0);
+            form.LoadCustomerEvent();
+            Assert.Equal("", Dialogs.Find<TextBox>(form, "txtMachine").Text);
+            Dialogs.Answer(DialogResult.OK, () => Dialogs.Key(form, Keys.F12));
+            Assert.Equal(Guid.Empty, new CustomerEventManager().GetCustomerEvent(plain).MachineGuid);
         }
 
         [Fact]

@@ -86,6 +86,14 @@ namespace pelriRen.Tests
             Assert.Equal(0, information.MarginTop);
             Assert.Equal("DataSet1", information.DataSourceName);
             Assert.Contains("rpt000.layout", Assert.Single(messages));
+
+            // A paper named with its width and height left empty is that paper, not a custom one.
+            File.WriteAllText(Path.Combine(folder, "rdlc", "rpt000.layout"), "papername=a4\nwidth=\nheight=\ntop=3\n");
+            messages = Dialogs.Answer(DialogResult.OK, () =>
+                information = frmReport.GetReportInformation(null, Tasks(), frmReport.ReportType.TaskInfromation));
+            Assert.Empty(messages);
+            Assert.Equal(PaperKind.A4, information.ReportPaperSize.Kind);
+            Assert.Equal(118, information.MarginTop);
         }
     }
 }

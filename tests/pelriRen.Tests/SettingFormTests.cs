@@ -70,6 +70,14 @@ namespace pelriRen.Tests
             Assert.Equal(new[] { "编码不能重复." }, Dialogs.Answer(DialogResult.OK, () => Dialogs.Find<Button>(form, "btnSave").PerformClick()));
             Assert.Single(new DataListManager().GetDataList(group).Tables[0].Rows.Cast<DataRow>());
 
+            // A description longer than the column holds fails on the server: the error is shown,
+            // not success, and the edit stays on the form.
+            rows.Rows[1]["code"] = "B";
+            rows.Rows[1]["description"] = new string('长', 201);
+            Assert.DoesNotContain("数据成功.", Assert.Single(Dialogs.Answer(DialogResult.OK, () => Dialogs.Find<Button>(form, "btnSave").PerformClick())));
+            Assert.Equal(201, Rows(form).Rows[1]["description"].ToString().Length);
+            Assert.Single(new DataListManager().GetDataList(group).Tables[0].Rows.Cast<DataRow>());
+
             Assert.Equal(new[] { "退出将丢失已更改的数据，确定退出？" }, Dialogs.Answer(DialogResult.No, () => Dialogs.Key(form, Keys.Escape)));
             Assert.False(form.IsDisposed);
             Dialogs.Answer(DialogResult.Yes, () => form.Close());
@@ -102,6 +110,19 @@ namespace pelriRen.Tests
             grid.CurrentCell = grid.Rows[0].Cells["DESCRIPTION"];
             Assert.Equal("", code.ErrorText);
             Dialogs.Answer(DialogResult.Yes, () => form.Close());
+        }
+
+        [Fact]
+        public void ButtonAndLinkColumnsAreMadeAsTheirTypeSays()
+        {
+            MyDataGridView grid = new MyDataGridView();
+            grid.SetColumns(new System.Collections.Generic.List<MyDataGridView.DataGridViewColumnDataContract>
+            {
+                new MyDataGridView.DataGridViewColumnDataContract { ColumnType = MyDataGridView.ColumnType.BUTTON, DataField = "open", Width = 40 },
+                new MyDataGridView.DataGridViewColumnDataContract { ColumnType = MyDataGridView.ColumnType.LINK, DataField = "website", Width = 80 }
+            });
+            Assert.IsType<DataGridViewButtonColumn>(grid.Columns["open"]);
+            Assert.IsType<DataGridViewLinkColumn>(grid.Columns["website"]);
         }
 
         [Fact]

@@ -56,6 +56,7 @@ namespace dorteRen.veldavel
                 result.Address = SqlFunction.GetString(dataTable.Rows[0]["address"]);
                 result.PostalCode = SqlFunction.GetString(dataTable.Rows[0]["postal_code"]);
                 result.Email = SqlFunction.GetString(dataTable.Rows[0]["email"]);
+                result.Website = SqlFunction.GetString(dataTable.Rows[0]["website"]);
                 result.Contact = SqlFunction.GetString(dataTable.Rows[0]["contact"]);
                 result.Phone = SqlFunction.GetString(dataTable.Rows[0]["phone"]);
                 result.Fax = SqlFunction.GetString(dataTable.Rows[0]["fax"]);
@@ -112,7 +113,7 @@ namespace dorteRen.veldavel
             CallResultDataContract result = new CallResultDataContract();
             // The array size must match the number of parameters filled below; adding a field
             // means enlarging it, or the new assignment throws IndexOutOfRangeException.
-            SqlParameter[] parameters = new SqlParameter[19];
+            SqlParameter[] parameters = new SqlParameter[20];
             // The same procedure both inserts and updates, keyed on this Guid, so the caller must
             // supply the event's Guid even for a new event.
             parameters[0] = new SqlParameter("@obj_no", request.EventGuid);
@@ -139,6 +140,7 @@ namespace dorteRen.veldavel
             parameters[16] = new SqlParameter("@solution", request.Solution);
             parameters[17] = new SqlParameter("@event_remark", request.EventRemark);
             parameters[18] = new SqlParameter("@event_type", request.EventType);
+            parameters[19] = new SqlParameter("@website", request.Website);
 
 
             // A procedure running with NOCOUNT ON returns -1 here, which would read as failure

@@ -32,19 +32,19 @@ namespace dorteRen.veldavel
             return result;
         }
 
-        public DataSet ExecuteQueryString(string queryString)
+        public DataSet ExecuteQueryString(string queryString, params SqlParameter[] parameters)
         {
             DataSet result = new DataSet();
             if(!String.IsNullOrEmpty(queryString))
-                result = sqlOperater.ExecuteDataSet(System.Data.CommandType.Text, queryString, null);
+                result = sqlOperater.ExecuteDataSet(System.Data.CommandType.Text, queryString, parameters);
             return result;
        }
 
-        public object ExecuteScalar(string queryString)
+        public object ExecuteScalar(string queryString, params SqlParameter[] parameters)
         {
             object result = null;
             if (!String.IsNullOrEmpty(queryString))
-                result = sqlOperater.ExecuteScalar(System.Data.CommandType.Text, queryString, null);
+                result = sqlOperater.ExecuteScalar(System.Data.CommandType.Text, queryString, parameters);
             return result;
             
         }
