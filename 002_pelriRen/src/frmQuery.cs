@@ -70,7 +70,7 @@ namespace pelriRen
                 parameters.Add(new SqlParameter(name, wildcard ? "%" + value + "%" : value));
             }
 
-            DataSet ds = new ManagerBase().sqlOperater.ExecuteDataSet(CommandType.Text,
+            DataSet ds = new ixsaliaManager().ExecuteQueryString(
                 string.Format(ConstSqlQueryString.CustomerEventSearch, where), parameters.ToArray());
             if (ds != null && ds.Tables.Count > 0)
                 gridResult.DataSource = ds.Tables[0];
