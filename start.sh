@@ -4,6 +4,6 @@
 set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
 "$root/tools/db-up.sh"
-dotnet build "$root/002_pelriRen/pelriRen.csproj" -nologo -v q -clp:ErrorsOnly
-cd "$root/002_pelriRen/bin/Debug/net48"
+dotnet build "$root/pelriRen/pelriRen.csproj" -nologo -v q -clp:ErrorsOnly
+cd "$root/pelriRen/bin/Debug/net48"
 MONO_IOMAP=all exec mono pelriRen.exe

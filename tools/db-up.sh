@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Brings up the project's own MariaDB on 127.0.0.1:3307 (data folder .mariadb/, ignored by git)
-# and loads 001_dorteRen/schema.sql when the database is not there yet.
+# and loads dorteRen/schema.sql when the database is not there yet.
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 dir="$root/.mariadb"
@@ -26,5 +26,5 @@ if [ -z "$("${client[@]}" -N -e "show databases like 'pelriren'")" ]; then
   "${client[@]}" -e "create database pelriren character set utf8mb4;
     create user if not exists 'pelriren'@'%' identified by 'pelriren';
     grant all on pelriren.* to 'pelriren'@'%';"
-  "${client[@]}" pelriren <"$root/001_dorteRen/schema.sql"
+  "${client[@]}" pelriren <"$root/dorteRen/schema.sql"
 fi
