@@ -17,7 +17,7 @@ namespace pelriRen
             // A new list and new column objects are built on every call, so a caller can change
             // widths or flags on the result without affecting any other grid that asks for the
             // same set.
-            List<DataGridViewColumnDataContract> columnId = new List<DataGridViewColumnDataContract>();
+            List<DataGridViewColumnDataContract> columns = new List<DataGridViewColumnDataContract>();
 
             // 列ID
             DataGridViewColumnDataContract col_wildcard = new DataGridViewColumnDataContract();
@@ -30,7 +30,7 @@ namespace pelriRen
             // no screen space. Each row still carries its values alongside the visible condition
             // and value.
             col_wildcard.Width = 0;
-            columnId.Add(col_wildcard);
+            columns.Add(col_wildcard);
             
             // 字段名
             DataGridViewColumnDataContract col_FIELD_NAME = new DataGridViewColumnDataContract();
@@ -38,7 +38,7 @@ namespace pelriRen
             col_FIELD_NAME.DataField = "field_name";
             col_FIELD_NAME.Title = "字段";
             col_FIELD_NAME.Width = 0;
-            columnId.Add(col_FIELD_NAME);
+            columns.Add(col_FIELD_NAME);
 
             // 字段标题
             DataGridViewColumnDataContract col_FIELD_TITLE = new DataGridViewColumnDataContract();
@@ -49,7 +49,7 @@ namespace pelriRen
             // The condition title is read-only, so the user can only fill in the value column next
             // to it.
             col_FIELD_TITLE.IsReadOnly =true;
-            columnId.Add(col_FIELD_TITLE);
+            columns.Add(col_FIELD_TITLE);
 
             // 字段值
             DataGridViewColumnDataContract col_FIELD_VALUE = new DataGridViewColumnDataContract();
@@ -60,9 +60,9 @@ namespace pelriRen
             // reordered or added, move the flag so that exactly one column in the list has it.
             col_FIELD_VALUE.IsLastColumn = true;
             col_FIELD_VALUE.Width = 150;
-            columnId.Add(col_FIELD_VALUE);
+            columns.Add(col_FIELD_VALUE);
 
-            return columnId;
+            return columns;
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace pelriRen
         public static List<DataGridViewColumnDataContract> DataListColumns()
         {
             // This is the column set for the simple code, description and order lists.
-            List<DataGridViewColumnDataContract> columnId = new List<DataGridViewColumnDataContract>();
+            List<DataGridViewColumnDataContract> columns = new List<DataGridViewColumnDataContract>();
 
             // 代码
             DataGridViewColumnDataContract col_code = new DataGridViewColumnDataContract();
@@ -85,7 +85,7 @@ namespace pelriRen
             // EmptyError columns set no tip.
             col_code.EmptyError = true;
             col_code.ErrorTip = "不能是空值！";
-            columnId.Add(col_code);
+            columns.Add(col_code);
             
             // 描述
             DataGridViewColumnDataContract col_description = new DataGridViewColumnDataContract();
@@ -96,7 +96,7 @@ namespace pelriRen
             col_description.Title = "描述";
             col_description.IsLastColumn = false;
             col_description.Width = 200;
-            columnId.Add(col_description);
+            columns.Add(col_description);
 
             // 排序
             DataGridViewColumnDataContract col_sort = new DataGridViewColumnDataContract();
@@ -108,9 +108,9 @@ namespace pelriRen
             // The order column is added last in this set, so it carries the IsLastColumn flag.
             col_sort.IsLastColumn = true;
             col_sort.Width = 100;
-            columnId.Add(col_sort);
+            columns.Add(col_sort);
             
-            return columnId;
+            return columns;
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace pelriRen
         {
             // This set covers the contacts of a single customer. The contact name is the only
             // required field here.
-            List<DataGridViewColumnDataContract> columnId = new List<DataGridViewColumnDataContract>();
+            List<DataGridViewColumnDataContract> columns = new List<DataGridViewColumnDataContract>();
 
             // 联系人
             DataGridViewColumnDataContract col_contact_name = new DataGridViewColumnDataContract();
@@ -132,7 +132,7 @@ namespace pelriRen
             // EmptyError is set without an ErrorTip, unlike the code column in the list of codes
             // above.
             col_contact_name.EmptyError = true;
-            columnId.Add(col_contact_name);
+            columns.Add(col_contact_name);
 
             // 职务
             DataGridViewColumnDataContract col_contact_position = new DataGridViewColumnDataContract();
@@ -141,7 +141,7 @@ namespace pelriRen
             col_contact_position.Title = "职务";
             col_contact_position.IsLastColumn = false;
             col_contact_position.Width = 200;
-            columnId.Add(col_contact_position);
+            columns.Add(col_contact_position);
 
             // 联系电话
             DataGridViewColumnDataContract col_phone = new DataGridViewColumnDataContract();
@@ -150,7 +150,7 @@ namespace pelriRen
             col_phone.Title = "联系电话";
             col_phone.IsLastColumn = false;
             col_phone.Width = 100;
-            columnId.Add(col_phone);
+            columns.Add(col_phone);
 
             // 联系手机
             DataGridViewColumnDataContract col_mobile = new DataGridViewColumnDataContract();
@@ -159,7 +159,7 @@ namespace pelriRen
             col_mobile.Title = "联系手机";
             col_mobile.IsLastColumn = false;
             col_mobile.Width = 100;
-            columnId.Add(col_mobile);
+            columns.Add(col_mobile);
 
             // 备注信息
             DataGridViewColumnDataContract col_remark = new DataGridViewColumnDataContract();
@@ -169,9 +169,9 @@ namespace pelriRen
             // The remark column is added last in this set, so it carries the IsLastColumn flag.
             col_remark.IsLastColumn = true;
             col_remark.Width = 100;
-            columnId.Add(col_remark);
+            columns.Add(col_remark);
 
-            return columnId;
+            return columns;
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace pelriRen
         {
             // The first column is the row's obj_no, kept at zero width, so each machine row keeps
             // its key while the grid starts with the machine number.
-            List<DataGridViewColumnDataContract> columnId = new List<DataGridViewColumnDataContract>();
+            List<DataGridViewColumnDataContract> columns = new List<DataGridViewColumnDataContract>();
 
             // 设备序列号
             DataGridViewColumnDataContract col_obj_no = new DataGridViewColumnDataContract();
@@ -192,7 +192,7 @@ namespace pelriRen
             // Width 0 keeps obj_no out of view. Every result set in this class except the filter
             // list, the code list and the contact list includes this column the same way.
             col_obj_no.Width = 0;
-            columnId.Add(col_obj_no);
+            columns.Add(col_obj_no);
             
             // 设备编号
             DataGridViewColumnDataContract col_machine_no = new DataGridViewColumnDataContract();
@@ -201,7 +201,7 @@ namespace pelriRen
             col_machine_no.Title = "设备编号";
             col_machine_no.Width = 80;
             col_machine_no.EmptyError = true;
-            columnId.Add(col_machine_no);
+            columns.Add(col_machine_no);
 
             // 型号
             DataGridViewColumnDataContract col_model_type = new DataGridViewColumnDataContract();
@@ -213,7 +213,7 @@ namespace pelriRen
             col_model_type.Title = "型号";
             col_model_type.IsLastColumn = false;
             col_model_type.Width = 100;
-            columnId.Add(col_model_type);
+            columns.Add(col_model_type);
 
             // 安装日期
             DataGridViewColumnDataContract col_installation_date = new DataGridViewColumnDataContract();
@@ -224,7 +224,7 @@ namespace pelriRen
             col_installation_date.Title = "安装日期";
             col_installation_date.IsLastColumn = false;
             col_installation_date.Width = 80;
-            columnId.Add(col_installation_date);
+            columns.Add(col_installation_date);
 
             // 地点
             DataGridViewColumnDataContract col_location = new DataGridViewColumnDataContract();
@@ -233,7 +233,7 @@ namespace pelriRen
             col_location.Title = "地点";
             col_location.IsLastColumn = false;
             col_location.Width = 100;
-            columnId.Add(col_location);
+            columns.Add(col_location);
 
             // 备注信息
             DataGridViewColumnDataContract col_remark = new DataGridViewColumnDataContract();
@@ -245,9 +245,9 @@ namespace pelriRen
             // The remark column is added last in this set, so it carries the IsLastColumn flag.
             col_remark.IsLastColumn = true;
             col_remark.Width = 200;
-            columnId.Add(col_remark);
+            columns.Add(col_remark);
 
-            return columnId;
+            return columns;
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace pelriRen
             // In this customer result set, information and obj_no come right after the customer
             // number at zero width. The visible order is therefore number, name, contact, phone,
             // mobile, fax, area, address.
-            List<DataGridViewColumnDataContract> columnId = new List<DataGridViewColumnDataContract>();
+            List<DataGridViewColumnDataContract> columns = new List<DataGridViewColumnDataContract>();
 
             // 编号
             DataGridViewColumnDataContract col_customer_no = new DataGridViewColumnDataContract();
@@ -269,7 +269,7 @@ namespace pelriRen
             col_customer_no.Width = 80;
             // The customer number is the one required column in this result set.
             col_customer_no.EmptyError = true;
-            columnId.Add(col_customer_no);
+            columns.Add(col_customer_no);
 
             // 备注信息information
             DataGridViewColumnDataContract col_information = new DataGridViewColumnDataContract();
@@ -278,7 +278,7 @@ namespace pelriRen
             col_information.Title = "information";
             // At zero width, information stays with each row but takes no space in the grid.
             col_information.Width = 0;
-            columnId.Add(col_information);
+            columns.Add(col_information);
 
             // 序列号-备用
             DataGridViewColumnDataContract col_obj_no = new DataGridViewColumnDataContract();
@@ -286,7 +286,7 @@ namespace pelriRen
             col_obj_no.DataField = "obj_no";
             col_obj_no.Title = "obj_no";
             col_obj_no.Width = 0;
-            columnId.Add(col_obj_no);
+            columns.Add(col_obj_no);
 
             // 名称
             DataGridViewColumnDataContract col_customer_name = new DataGridViewColumnDataContract();
@@ -295,7 +295,7 @@ namespace pelriRen
             col_customer_name.Title = "客户名";
             col_customer_name.IsLastColumn = false;
             col_customer_name.Width = 150;
-            columnId.Add(col_customer_name);
+            columns.Add(col_customer_name);
 
             // 联系人
             DataGridViewColumnDataContract col_contact = new DataGridViewColumnDataContract();
@@ -304,7 +304,7 @@ namespace pelriRen
             col_contact.Title = "联系人";
             col_contact.IsLastColumn = false;
             col_contact.Width = 80;
-            columnId.Add(col_contact);
+            columns.Add(col_contact);
             // 电话
             DataGridViewColumnDataContract col_phone = new DataGridViewColumnDataContract();
             col_phone.ColumnType = ColumnType.STRING;
@@ -312,7 +312,7 @@ namespace pelriRen
             col_phone.Title = "联系电话";
             col_phone.IsLastColumn = false;
             col_phone.Width = 80;
-            columnId.Add(col_phone);
+            columns.Add(col_phone);
             // 手机
             DataGridViewColumnDataContract col_mobile = new DataGridViewColumnDataContract();
             col_mobile.ColumnType = ColumnType.STRING;
@@ -320,7 +320,7 @@ namespace pelriRen
             col_mobile.Title = "手机";
             col_mobile.IsLastColumn = false;
             col_mobile.Width = 80;
-            columnId.Add(col_mobile);
+            columns.Add(col_mobile);
 
             // 传真
             DataGridViewColumnDataContract col_fax = new DataGridViewColumnDataContract();
@@ -329,7 +329,7 @@ namespace pelriRen
             col_fax.Title = "传真";
             col_fax.IsLastColumn = false;
             col_fax.Width = 100;
-            columnId.Add(col_fax);
+            columns.Add(col_fax);
             
             // 区域
             DataGridViewColumnDataContract col_area = new DataGridViewColumnDataContract();
@@ -338,7 +338,7 @@ namespace pelriRen
             col_area.Title = "区域";
             col_area.IsLastColumn = false;
             col_area.Width = 80;
-            columnId.Add(col_area);
+            columns.Add(col_area);
             // 地址
             DataGridViewColumnDataContract col_address = new DataGridViewColumnDataContract();
             col_address.ColumnType = ColumnType.STRING;
@@ -347,9 +347,9 @@ namespace pelriRen
             // The address column is added last, so it carries the IsLastColumn flag.
             col_address.IsLastColumn = true;
             col_address.Width = 200;
-            columnId.Add(col_address);
+            columns.Add(col_address);
            
-            return columnId;
+            return columns;
         }
         /// <summary>
         /// 设备查询结果列配置
@@ -360,7 +360,7 @@ namespace pelriRen
             // In this machine result set, customer data travels with each machine row. Six of
             // these columns are kept at zero width and the customer number, name and phones are
             // shown.
-            List<DataGridViewColumnDataContract> columnId = new List<DataGridViewColumnDataContract>();
+            List<DataGridViewColumnDataContract> columns = new List<DataGridViewColumnDataContract>();
 
             // 设备编号
             DataGridViewColumnDataContract col_machine_no = new DataGridViewColumnDataContract();
@@ -370,7 +370,7 @@ namespace pelriRen
             col_machine_no.Width = 70;
             // The machine number is the only required column in this set.
             col_machine_no.EmptyError = true;
-            columnId.Add(col_machine_no);
+            columns.Add(col_machine_no);
 
             // 序列号-备用
             DataGridViewColumnDataContract col_obj_no = new DataGridViewColumnDataContract();
@@ -378,7 +378,7 @@ namespace pelriRen
             col_obj_no.DataField = "obj_no";
             col_obj_no.Title = "obj_no";
             col_obj_no.Width = 0;
-            columnId.Add(col_obj_no);
+            columns.Add(col_obj_no);
 
             // 型号
             DataGridViewColumnDataContract col_model_type = new DataGridViewColumnDataContract();
@@ -387,7 +387,7 @@ namespace pelriRen
             col_model_type.Title = "设备型号";
             col_model_type.IsLastColumn = false;
             col_model_type.Width = 100;
-            columnId.Add(col_model_type);
+            columns.Add(col_model_type);
              
             // 使用客户-备（customer_obj_no，contact，fax,area,information,customer_information）
             DataGridViewColumnDataContract col_customer_obj_no = new DataGridViewColumnDataContract();
@@ -398,7 +398,7 @@ namespace pelriRen
             col_customer_obj_no.DataField = "customer_obj_no";
             col_customer_obj_no.Title = "customer_obj_no";
             col_customer_obj_no.Width = 0;
-            columnId.Add(col_customer_obj_no);
+            columns.Add(col_customer_obj_no);
             DataGridViewColumnDataContract col_contact = new DataGridViewColumnDataContract();
             col_contact.ColumnType = ColumnType.STRING;
             // The field names contact, fax, area and information match the visible columns of the
@@ -406,25 +406,25 @@ namespace pelriRen
             col_contact.DataField = "contact";
             col_contact.Title = "contact";
             col_contact.Width = 0;
-            columnId.Add(col_contact);
+            columns.Add(col_contact);
             DataGridViewColumnDataContract col_fax = new DataGridViewColumnDataContract();
             col_fax.ColumnType = ColumnType.STRING;
             col_fax.DataField = "fax";
             col_fax.Title = "fax";
             col_fax.Width = 0;
-            columnId.Add(col_fax);
+            columns.Add(col_fax);
             DataGridViewColumnDataContract col_area = new DataGridViewColumnDataContract();
             col_area.ColumnType = ColumnType.STRING;
             col_area.DataField = "area";
             col_area.Title = "area";
             col_area.Width = 0;
-            columnId.Add(col_area);
+            columns.Add(col_area);
             DataGridViewColumnDataContract col_information = new DataGridViewColumnDataContract();
             col_information.ColumnType = ColumnType.STRING;
             col_information.DataField = "information";
             col_information.Title = "information";
             col_information.Width = 0;
-            columnId.Add(col_information);
+            columns.Add(col_information);
             DataGridViewColumnDataContract col_customer_information = new DataGridViewColumnDataContract();
             col_customer_information.ColumnType = ColumnType.STRING;
             // customer_information is kept apart from information, which is the machine's own
@@ -432,7 +432,7 @@ namespace pelriRen
             col_customer_information.DataField = "customer_information";
             col_customer_information.Title = "customer_information";
             col_customer_information.Width = 0;
-            columnId.Add(col_customer_information);
+            columns.Add(col_customer_information);
 
 
             // 客户
@@ -443,14 +443,14 @@ namespace pelriRen
             col_customer_no.Title = "客户编号";
             col_customer_no.IsLastColumn = false;
             col_customer_no.Width = 80;
-            columnId.Add(col_customer_no);
+            columns.Add(col_customer_no);
             DataGridViewColumnDataContract col_customer_name = new DataGridViewColumnDataContract();
             col_customer_name.ColumnType = ColumnType.STRING;
             col_customer_name.DataField = "customer_name";
             col_customer_name.Title = "客户名称";
             col_customer_name.IsLastColumn = false;
             col_customer_name.Width = 70;
-            columnId.Add(col_customer_name);
+            columns.Add(col_customer_name);
             // 电话
             DataGridViewColumnDataContract col_phone = new DataGridViewColumnDataContract();
             col_phone.ColumnType = ColumnType.STRING;
@@ -458,7 +458,7 @@ namespace pelriRen
             col_phone.Title = "联系电话";
             col_phone.IsLastColumn = false;
             col_phone.Width = 70;
-            columnId.Add(col_phone);
+            columns.Add(col_phone);
             // 手机
             DataGridViewColumnDataContract col_mobile = new DataGridViewColumnDataContract();
             col_mobile.ColumnType = ColumnType.STRING;
@@ -466,7 +466,7 @@ namespace pelriRen
             col_mobile.Title = "手机";
             col_mobile.IsLastColumn = false;
             col_mobile.Width = 80;
-            columnId.Add(col_mobile);
+            columns.Add(col_mobile);
             
             // 分配给
             DataGridViewColumnDataContract col_technician_no = new DataGridViewColumnDataContract();
@@ -477,7 +477,7 @@ namespace pelriRen
             col_technician_no.Title = "责任人";
             col_technician_no.IsLastColumn = false;
             col_technician_no.Width = 60;
-            columnId.Add(col_technician_no);
+            columns.Add(col_technician_no);
             DataGridViewColumnDataContract col_address = new DataGridViewColumnDataContract();
             col_address.ColumnType = ColumnType.STRING;
             col_address.DataField = "address";
@@ -486,9 +486,9 @@ namespace pelriRen
             // it comes after the technician column.
             col_address.IsLastColumn = true;
             col_address.Width = 100;
-            columnId.Add(col_address);
+            columns.Add(col_address);
 
-            return columnId;
+            return columns;
         }
         /// <summary>
         /// 查看技师查询结果列配置
@@ -498,7 +498,7 @@ namespace pelriRen
         {
             // The technician number is the first column and the only required one. The area column
             // closes the set.
-            List<DataGridViewColumnDataContract> columnId = new List<DataGridViewColumnDataContract>();
+            List<DataGridViewColumnDataContract> columns = new List<DataGridViewColumnDataContract>();
 
             // 工号
             DataGridViewColumnDataContract col_technician_no = new DataGridViewColumnDataContract();
@@ -508,7 +508,7 @@ namespace pelriRen
             col_technician_no.Width = 80;
             // EmptyError is set without an ErrorTip.
             col_technician_no.EmptyError = true;
-            columnId.Add(col_technician_no);
+            columns.Add(col_technician_no);
 
             // 序列号-备用
             DataGridViewColumnDataContract col_obj_no = new DataGridViewColumnDataContract();
@@ -516,7 +516,7 @@ namespace pelriRen
             col_obj_no.DataField = "obj_no";
             col_obj_no.Title = "obj_no";
             col_obj_no.Width = 0;
-            columnId.Add(col_obj_no);
+            columns.Add(col_obj_no);
 
             // 名称
             DataGridViewColumnDataContract col_technician_name = new DataGridViewColumnDataContract();
@@ -525,7 +525,7 @@ namespace pelriRen
             col_technician_name.Title = "姓名";
             col_technician_name.IsLastColumn = false;
             col_technician_name.Width = 80;
-            columnId.Add(col_technician_name);
+            columns.Add(col_technician_name);
             // 电话
             DataGridViewColumnDataContract col_phone = new DataGridViewColumnDataContract();
             col_phone.ColumnType = ColumnType.STRING;
@@ -533,7 +533,7 @@ namespace pelriRen
             col_phone.Title = "联系电话";
             col_phone.IsLastColumn = false;
             col_phone.Width = 80;
-            columnId.Add(col_phone);
+            columns.Add(col_phone);
             // 手机
             DataGridViewColumnDataContract col_mobile = new DataGridViewColumnDataContract();
             col_mobile.ColumnType = ColumnType.STRING;
@@ -541,7 +541,7 @@ namespace pelriRen
             col_mobile.Title = "手机";
             col_mobile.IsLastColumn = false;
             col_mobile.Width = 80;
-            columnId.Add(col_mobile);
+            columns.Add(col_mobile);
             // 责任区域
             DataGridViewColumnDataContract col_area = new DataGridViewColumnDataContract();
             col_area.ColumnType = ColumnType.STRING;
@@ -550,9 +550,9 @@ namespace pelriRen
             // The area column is added last, so it carries the IsLastColumn flag.
             col_area.IsLastColumn = true;
             col_area.Width = 100;
-            columnId.Add(col_area);
+            columns.Add(col_area);
 
-            return columnId;
+            return columns;
         }
 
         /// <summary>
@@ -564,7 +564,7 @@ namespace pelriRen
             // In this work order search, the order number comes first and obj_no second.
             // CustomerTaskColumns and TaskStatisticsColumns put obj_no first, so column positions
             // differ between these lists.
-            List<DataGridViewColumnDataContract> columnId = new List<DataGridViewColumnDataContract>();
+            List<DataGridViewColumnDataContract> columns = new List<DataGridViewColumnDataContract>();
             // task_no
             DataGridViewColumnDataContract col_task_no = new DataGridViewColumnDataContract();
             col_task_no.ColumnType = ColumnType.STRING;
@@ -573,7 +573,7 @@ namespace pelriRen
             // No column in the work order lists sets EmptyError, so empty values are not flagged
             // in any of them.
             col_task_no.Width = 90;
-            columnId.Add(col_task_no);
+            columns.Add(col_task_no);
 
             // obj_no
             DataGridViewColumnDataContract col_obj_no = new DataGridViewColumnDataContract();
@@ -581,7 +581,7 @@ namespace pelriRen
             col_obj_no.DataField = "obj_no";
             col_obj_no.Title = "obj_no";
             col_obj_no.Width = 0;
-            columnId.Add(col_obj_no);
+            columns.Add(col_obj_no);
 
             // 接单日期received_date
             DataGridViewColumnDataContract col_received_date = new DataGridViewColumnDataContract();
@@ -592,7 +592,7 @@ namespace pelriRen
             // The received date is 80 wide here but 105 in the customer work order and statistics
             // lists.
             col_received_date.Width = 80;
-            columnId.Add(col_received_date);
+            columns.Add(col_received_date);
             // 故障或请求描述symptom_text
             DataGridViewColumnDataContract col_symptom_text = new DataGridViewColumnDataContract();
             col_symptom_text.ColumnType = ColumnType.STRING;
@@ -600,7 +600,7 @@ namespace pelriRen
             col_symptom_text.Title = "故障描述";
             col_symptom_text.IsLastColumn = false;
             col_symptom_text.Width = 120;
-            columnId.Add(col_symptom_text);
+            columns.Add(col_symptom_text);
             // 客户名称customer_name
             DataGridViewColumnDataContract col_customer_name = new DataGridViewColumnDataContract();
             col_customer_name.ColumnType = ColumnType.STRING;
@@ -608,7 +608,7 @@ namespace pelriRen
             col_customer_name.Title = "客户姓名";
             col_customer_name.IsLastColumn = false;
             col_customer_name.Width = 80;
-            columnId.Add(col_customer_name);
+            columns.Add(col_customer_name);
             // 设备编号machine_no
             DataGridViewColumnDataContract col_machine_no = new DataGridViewColumnDataContract();
             col_machine_no.ColumnType = ColumnType.STRING;
@@ -616,7 +616,7 @@ namespace pelriRen
             col_machine_no.Title = "设备编号";
             col_machine_no.IsLastColumn = false;
             col_machine_no.Width = 70;
-            columnId.Add(col_machine_no);
+            columns.Add(col_machine_no);
             // 设备型号model_type
             DataGridViewColumnDataContract col_model_type = new DataGridViewColumnDataContract();
             col_model_type.ColumnType = ColumnType.STRING;
@@ -624,7 +624,7 @@ namespace pelriRen
             col_model_type.Title = "设备型号";
             col_model_type.IsLastColumn = false;
             col_model_type.Width = 80;
-            columnId.Add(col_model_type);
+            columns.Add(col_model_type);
             // 客户地址address
             DataGridViewColumnDataContract col_address = new DataGridViewColumnDataContract();
             col_address.ColumnType = ColumnType.STRING;
@@ -633,8 +633,8 @@ namespace pelriRen
             // The address column is added last, so it carries the IsLastColumn flag.
             col_address.IsLastColumn = true;
             col_address.Width = 100;
-            columnId.Add(col_address);
-            return columnId;
+            columns.Add(col_address);
+            return columns;
         }
 
         /// <summary>
@@ -645,14 +645,14 @@ namespace pelriRen
         {
             // This customer work order set adds the repair description (action_text) after the
             // symptom text, which the work order search leaves out.
-            List<DataGridViewColumnDataContract> columnId = new List<DataGridViewColumnDataContract>();
+            List<DataGridViewColumnDataContract> columns = new List<DataGridViewColumnDataContract>();
             // obj_no
             DataGridViewColumnDataContract col_obj_no = new DataGridViewColumnDataContract();
             col_obj_no.ColumnType = ColumnType.STRING;
             col_obj_no.DataField = "obj_no";
             col_obj_no.Title = "obj_no";
             col_obj_no.Width = 0;
-            columnId.Add(col_obj_no);
+            columns.Add(col_obj_no);
 
             // task_no
             DataGridViewColumnDataContract col_task_no = new DataGridViewColumnDataContract();
@@ -660,7 +660,7 @@ namespace pelriRen
             col_task_no.DataField = "task_no";
             col_task_no.Title = "工单号";
             col_task_no.Width = 90;
-            columnId.Add(col_task_no);
+            columns.Add(col_task_no);
 
             // 接单日期received_date
             DataGridViewColumnDataContract col_received_date = new DataGridViewColumnDataContract();
@@ -671,7 +671,7 @@ namespace pelriRen
             // A width of 105 gives the received date more room than the 80 used in the work order
             // search.
             col_received_date.Width = 105;
-            columnId.Add(col_received_date);
+            columns.Add(col_received_date);
             // 客户名称customer_name
             DataGridViewColumnDataContract col_customer_name = new DataGridViewColumnDataContract();
             col_customer_name.ColumnType = ColumnType.STRING;
@@ -679,7 +679,7 @@ namespace pelriRen
             col_customer_name.Title = "客户姓名";
             col_customer_name.IsLastColumn = false;
             col_customer_name.Width = 80;
-            columnId.Add(col_customer_name);
+            columns.Add(col_customer_name);
             // 设备编号machine_no
             DataGridViewColumnDataContract col_machine_no = new DataGridViewColumnDataContract();
             col_machine_no.ColumnType = ColumnType.STRING;
@@ -687,7 +687,7 @@ namespace pelriRen
             col_machine_no.Title = "设备编号";
             col_machine_no.IsLastColumn = false;
             col_machine_no.Width = 80;
-            columnId.Add(col_machine_no);
+            columns.Add(col_machine_no);
             // 设备型号model_type
             DataGridViewColumnDataContract col_model_type = new DataGridViewColumnDataContract();
             col_model_type.ColumnType = ColumnType.STRING;
@@ -695,7 +695,7 @@ namespace pelriRen
             col_model_type.Title = "设备型号";
             col_model_type.IsLastColumn = false;
             col_model_type.Width = 80;
-            columnId.Add(col_model_type);
+            columns.Add(col_model_type);
             // 故障或请求描述symptom_text
             DataGridViewColumnDataContract col_symptom_text = new DataGridViewColumnDataContract();
             col_symptom_text.ColumnType = ColumnType.STRING;
@@ -703,7 +703,7 @@ namespace pelriRen
             col_symptom_text.Title = "故障描述";
             col_symptom_text.IsLastColumn = false;
             col_symptom_text.Width = 120;
-            columnId.Add(col_symptom_text);
+            columns.Add(col_symptom_text);
             // action_text
             DataGridViewColumnDataContract col_action_text = new DataGridViewColumnDataContract();
             col_action_text.ColumnType = ColumnType.STRING;
@@ -711,7 +711,7 @@ namespace pelriRen
             col_action_text.Title = "维修描述";
             col_action_text.IsLastColumn = false;
             col_action_text.Width = 120;
-            columnId.Add(col_action_text);
+            columns.Add(col_action_text);
             // 客户地址address
             DataGridViewColumnDataContract col_address = new DataGridViewColumnDataContract();
             col_address.ColumnType = ColumnType.STRING;
@@ -720,8 +720,8 @@ namespace pelriRen
             // The address column is added last, so it carries the IsLastColumn flag.
             col_address.IsLastColumn = true;
             col_address.Width = 100;
-            columnId.Add(col_address);
-            return columnId;
+            columns.Add(col_address);
+            return columns;
         }
 
         /// <summary>
@@ -732,7 +732,7 @@ namespace pelriRen
         {
             // Event rows follow the same layout as work orders, with the number first and obj_no
             // hidden second. The event remark closes the set.
-            List<DataGridViewColumnDataContract> columnId = new List<DataGridViewColumnDataContract>();
+            List<DataGridViewColumnDataContract> columns = new List<DataGridViewColumnDataContract>();
             // event_no
             DataGridViewColumnDataContract col_event_no = new DataGridViewColumnDataContract();
             col_event_no.ColumnType = ColumnType.STRING;
@@ -741,7 +741,7 @@ namespace pelriRen
             // this set is required.
             col_event_no.Title = "单号";
             col_event_no.Width = 90;
-            columnId.Add(col_event_no);
+            columns.Add(col_event_no);
 
             // obj_no
             DataGridViewColumnDataContract col_obj_no = new DataGridViewColumnDataContract();
@@ -749,7 +749,7 @@ namespace pelriRen
             col_obj_no.DataField = "obj_no";
             col_obj_no.Title = "obj_no";
             col_obj_no.Width = 0;
-            columnId.Add(col_obj_no);
+            columns.Add(col_obj_no);
 
             // event_start
             DataGridViewColumnDataContract col_event_start = new DataGridViewColumnDataContract();
@@ -759,7 +759,7 @@ namespace pelriRen
             col_event_start.Title = "事件日期";
             col_event_start.IsLastColumn = false;
             col_event_start.Width = 80;
-            columnId.Add(col_event_start);
+            columns.Add(col_event_start);
             // customer_no
             DataGridViewColumnDataContract col_customer_no = new DataGridViewColumnDataContract();
             col_customer_no.ColumnType = ColumnType.STRING;
@@ -767,7 +767,7 @@ namespace pelriRen
             col_customer_no.Title = "客户号";
             col_customer_no.IsLastColumn = false;
             col_customer_no.Width = 80;
-            columnId.Add(col_customer_no);
+            columns.Add(col_customer_no);
             // 客户名称customer_name
             DataGridViewColumnDataContract col_customer_name = new DataGridViewColumnDataContract();
             col_customer_name.ColumnType = ColumnType.STRING;
@@ -775,7 +775,7 @@ namespace pelriRen
             col_customer_name.Title = "客户姓名";
             col_customer_name.IsLastColumn = false;
             col_customer_name.Width = 80;
-            columnId.Add(col_customer_name);
+            columns.Add(col_customer_name);
             // 客户反馈意见customer_feedback
             DataGridViewColumnDataContract col_customer_feedback = new DataGridViewColumnDataContract();
             col_customer_feedback.ColumnType = ColumnType.STRING;
@@ -783,7 +783,7 @@ namespace pelriRen
             col_customer_feedback.Title = "客户回馈";
             col_customer_feedback.IsLastColumn = false;
             col_customer_feedback.Width = 80;
-            columnId.Add(col_customer_feedback);
+            columns.Add(col_customer_feedback);
             // 处理措施solution
             DataGridViewColumnDataContract col_solution = new DataGridViewColumnDataContract();
             col_solution.ColumnType = ColumnType.STRING;
@@ -791,7 +791,7 @@ namespace pelriRen
             col_solution.Title = "处理措施";
             col_solution.IsLastColumn = false;
             col_solution.Width = 80;
-            columnId.Add(col_solution);
+            columns.Add(col_solution);
 
             // 备注信息event_remark
             DataGridViewColumnDataContract col_event_remark = new DataGridViewColumnDataContract();
@@ -801,8 +801,8 @@ namespace pelriRen
             // The event remark is added last, so it carries the IsLastColumn flag.
             col_event_remark.IsLastColumn = true;
             col_event_remark.Width = 100;
-            columnId.Add(col_event_remark);
-            return columnId;
+            columns.Add(col_event_remark);
+            return columns;
         }
 
         /// <summary>
@@ -813,7 +813,7 @@ namespace pelriRen
         {
             // The statistics set is the widest in the class. It combines work order text with
             // three charge columns before the address.
-            List<DataGridViewColumnDataContract> columnId = new List<DataGridViewColumnDataContract>();
+            List<DataGridViewColumnDataContract> columns = new List<DataGridViewColumnDataContract>();
 
             // obj_no
             DataGridViewColumnDataContract col_obj_no = new DataGridViewColumnDataContract();
@@ -821,7 +821,7 @@ namespace pelriRen
             col_obj_no.DataField = "obj_no";
             col_obj_no.Title = "obj_no";
             col_obj_no.Width = 0;
-            columnId.Add(col_obj_no);
+            columns.Add(col_obj_no);
 
             // task_no
             DataGridViewColumnDataContract col_task_no = new DataGridViewColumnDataContract();
@@ -829,7 +829,7 @@ namespace pelriRen
             col_task_no.DataField = "task_no";
             col_task_no.Title = "工单号";
             col_task_no.Width = 90;
-            columnId.Add(col_task_no);
+            columns.Add(col_task_no);
 
             // 接单日期received_date
             DataGridViewColumnDataContract col_received_date = new DataGridViewColumnDataContract();
@@ -838,7 +838,7 @@ namespace pelriRen
             col_received_date.Title = "接单日期";
             col_received_date.IsLastColumn = false; 
             col_received_date.Width = 105;
-            columnId.Add(col_received_date);
+            columns.Add(col_received_date);
             // customer_name
             DataGridViewColumnDataContract col_customer_name = new DataGridViewColumnDataContract();
             col_customer_name.ColumnType = ColumnType.STRING;
@@ -846,7 +846,7 @@ namespace pelriRen
             col_customer_name.Title = "客户姓名";
             col_customer_name.IsLastColumn = false;
             col_customer_name.Width = 100;
-            columnId.Add(col_customer_name);
+            columns.Add(col_customer_name);
             // 设备编号machine_no
             DataGridViewColumnDataContract col_machine_no = new DataGridViewColumnDataContract();
             col_machine_no.ColumnType = ColumnType.STRING;
@@ -854,7 +854,7 @@ namespace pelriRen
             col_machine_no.Title = "设备编号";
             col_machine_no.IsLastColumn = false;
             col_machine_no.Width = 80;
-            columnId.Add(col_machine_no);
+            columns.Add(col_machine_no);
             // 设备型号model_type
             DataGridViewColumnDataContract col_model_type = new DataGridViewColumnDataContract();
             col_model_type.ColumnType = ColumnType.STRING;
@@ -862,7 +862,7 @@ namespace pelriRen
             col_model_type.Title = "设备型号";
             col_model_type.IsLastColumn = false;
             col_model_type.Width = 80;
-            columnId.Add(col_model_type);
+            columns.Add(col_model_type);
 
             // 故障或请求描述symptom_text
             DataGridViewColumnDataContract col_symptom_text = new DataGridViewColumnDataContract();
@@ -871,7 +871,7 @@ namespace pelriRen
             col_symptom_text.Title = "故障描述";
             col_symptom_text.IsLastColumn = false;
             col_symptom_text.Width = 120;
-            columnId.Add(col_symptom_text);
+            columns.Add(col_symptom_text);
 
             // 工单备注task_remark
             DataGridViewColumnDataContract col_task_remark = new DataGridViewColumnDataContract();
@@ -881,7 +881,7 @@ namespace pelriRen
             col_task_remark.Title = "工单备注";
             col_task_remark.IsLastColumn = false;
             col_task_remark.Width = 120;
-            columnId.Add(col_task_remark);
+            columns.Add(col_task_remark);
 
             // action_text
             DataGridViewColumnDataContract col_action_text = new DataGridViewColumnDataContract();
@@ -890,7 +890,7 @@ namespace pelriRen
             col_action_text.Title = "维修描述";
             col_action_text.IsLastColumn = false;
             col_action_text.Width = 120;
-            columnId.Add(col_action_text);
+            columns.Add(col_action_text);
             // 材料收费ARTICLE_CHARGE
             DataGridViewColumnDataContract col_ARTICLE_CHARGE = new DataGridViewColumnDataContract();
             // The material charge is typed STRING like the other two charges, so the grid receives
@@ -902,7 +902,7 @@ namespace pelriRen
             col_ARTICLE_CHARGE.Title = "材料收费";
             col_ARTICLE_CHARGE.IsLastColumn = false;
             col_ARTICLE_CHARGE.Width = 80;
-            columnId.Add(col_ARTICLE_CHARGE);
+            columns.Add(col_ARTICLE_CHARGE);
             // 服务收费TASK_CHARGE
             DataGridViewColumnDataContract col_TASK_CHARGE = new DataGridViewColumnDataContract();
             col_TASK_CHARGE.ColumnType = ColumnType.STRING;
@@ -910,7 +910,7 @@ namespace pelriRen
             col_TASK_CHARGE.Title = "服务收费";
             col_TASK_CHARGE.IsLastColumn = false;
             col_TASK_CHARGE.Width = 80;
-            columnId.Add(col_TASK_CHARGE);
+            columns.Add(col_TASK_CHARGE);
             // 其它收费OTHER_CHARGE
             DataGridViewColumnDataContract col_OTHER_CHARGE = new DataGridViewColumnDataContract();
             col_OTHER_CHARGE.ColumnType = ColumnType.STRING;
@@ -918,7 +918,7 @@ namespace pelriRen
             col_OTHER_CHARGE.Title = "其它收费";
             col_OTHER_CHARGE.IsLastColumn = false;
             col_OTHER_CHARGE.Width = 80;
-            columnId.Add(col_OTHER_CHARGE);
+            columns.Add(col_OTHER_CHARGE);
             // 客户地址address
             DataGridViewColumnDataContract col_address = new DataGridViewColumnDataContract();
             col_address.ColumnType = ColumnType.STRING;
@@ -928,8 +928,8 @@ namespace pelriRen
             // The address column is added last, so it carries the IsLastColumn flag after the
             // charges.
             col_address.Width = 100;
-            columnId.Add(col_address);
-            return columnId;
+            columns.Add(col_address);
+            return columns;
         }
 
         /// <summary>
@@ -940,14 +940,14 @@ namespace pelriRen
         {
             // Message rows carry two zero-width columns, obj_no and msg_source. The message text
             // is the last column.
-            List<DataGridViewColumnDataContract> columnId = new List<DataGridViewColumnDataContract>();
+            List<DataGridViewColumnDataContract> columns = new List<DataGridViewColumnDataContract>();
             // obj_no
             DataGridViewColumnDataContract col_obj_no = new DataGridViewColumnDataContract();
             col_obj_no.ColumnType = ColumnType.STRING;
             col_obj_no.DataField = "obj_no";
             col_obj_no.Title = "obj_no";
             col_obj_no.Width = 0;
-            columnId.Add(col_obj_no);
+            columns.Add(col_obj_no);
 
             // 消息日期obj_date
             DataGridViewColumnDataContract col_obj_date = new DataGridViewColumnDataContract();
@@ -956,7 +956,7 @@ namespace pelriRen
             col_obj_date.Title = "消息日期";
             col_obj_date.IsLastColumn = false;
             col_obj_date.Width = 100;
-            columnId.Add(col_obj_date);
+            columns.Add(col_obj_date);
             // 用户号user_no
             DataGridViewColumnDataContract col_user_no = new DataGridViewColumnDataContract();
             col_user_no.ColumnType = ColumnType.STRING;
@@ -965,7 +965,7 @@ namespace pelriRen
             // user_no sets no IsLastColumn value and relies on the default, unlike the columns
             // around it.
             col_user_no.Width = 80;
-            columnId.Add(col_user_no);
+            columns.Add(col_user_no);
             
             // 消息来源msg_source
             DataGridViewColumnDataContract col_msg_source = new DataGridViewColumnDataContract();
@@ -976,7 +976,7 @@ namespace pelriRen
             // msg_source is kept at zero width with its field name as its heading, so it stays
             // with each row without being shown.
             col_msg_source.Width = 0;
-            columnId.Add(col_msg_source);
+            columns.Add(col_msg_source);
             // 消息类别msg_type
             DataGridViewColumnDataContract col_msg_type = new DataGridViewColumnDataContract();
             col_msg_type.ColumnType = ColumnType.STRING;
@@ -984,7 +984,7 @@ namespace pelriRen
             col_msg_type.Title = "消息类别";
             col_msg_type.IsLastColumn = false;
             col_msg_type.Width = 80;
-            columnId.Add(col_msg_type);
+            columns.Add(col_msg_type);
             // 关闭标识closed
             DataGridViewColumnDataContract col_closed = new DataGridViewColumnDataContract();
             // The closed flag is the only CHECKBOX column in the class, so the bound closed field
@@ -994,7 +994,7 @@ namespace pelriRen
             col_closed.Title = "关闭标识";
             col_closed.IsLastColumn = false;
             col_closed.Width = 80;
-            columnId.Add(col_closed);
+            columns.Add(col_closed);
             // 消息内容msg
             DataGridViewColumnDataContract col_msg = new DataGridViewColumnDataContract();
             col_msg.ColumnType = ColumnType.STRING;
@@ -1003,8 +1003,8 @@ namespace pelriRen
             // The message text is added last, so it carries the IsLastColumn flag.
             col_msg.IsLastColumn = true;
             col_msg.Width = 120;
-            columnId.Add(col_msg);
-            return columnId;
+            columns.Add(col_msg);
+            return columns;
         }
     }
 }

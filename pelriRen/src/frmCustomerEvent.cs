@@ -69,7 +69,7 @@ namespace pelriRen
             InitializeComponent();
         }
 
-        private void frmTask_Load(object sender, EventArgs e)
+        private void frmCustomerEvent_Load(object sender, EventArgs e)
         {
             LoadInterfaceStaticData();
             LoadTitle();
@@ -119,58 +119,58 @@ namespace pelriRen
         {
             if (customerEventGuid != Guid.Empty)
             {
-                dorteRen.veldavel.CustomerEventManager pm = new CustomerEventManager();
-                CustomerEventDataControl pm1 =
-                    pm.GetCustomerEvent(new CustomerEventDataControl() {EventGuid = customerEventGuid});
-                txtNo.Text = pm1.EventNo;
-                cmbArea.Text = pm1.Area;
-                txtCustomer.Text = string.Format("[{0}]{1}", pm1.CustomerNo,
-                    pm1.CustomerName);
-                txtPhone.Text = pm1.Phone;
-                txtMobile.Text = pm1.Mobile;
-                txtFax.Text = pm1.Fax;
-                txtContact.Text = pm1.Contact;
-                txtAddress.Text = pm1.Address;
-                txtWebsite.Text = pm1.Website;
-                txtCustomerRemark.Text = pm1.CustomerInformation;
-                txtEmail.Text = pm1.Email;
-                txtCustomerFeedback.Text = pm1.CustomerFeedback;
+                CustomerEventManager manager = new CustomerEventManager();
+                CustomerEventDataControl customerEvent =
+                    manager.GetCustomerEvent(new CustomerEventDataControl() {EventGuid = customerEventGuid});
+                txtNo.Text = customerEvent.EventNo;
+                cmbArea.Text = customerEvent.Area;
+                txtCustomer.Text = string.Format("[{0}]{1}", customerEvent.CustomerNo,
+                    customerEvent.CustomerName);
+                txtPhone.Text = customerEvent.Phone;
+                txtMobile.Text = customerEvent.Mobile;
+                txtFax.Text = customerEvent.Fax;
+                txtContact.Text = customerEvent.Contact;
+                txtAddress.Text = customerEvent.Address;
+                txtWebsite.Text = customerEvent.Website;
+                txtCustomerRemark.Text = customerEvent.CustomerInformation;
+                txtEmail.Text = customerEvent.Email;
+                txtCustomerFeedback.Text = customerEvent.CustomerFeedback;
 
                 // A record without a machine clears the machine text and tag.
-                if (pm1.MachineGuid != null && pm1.MachineGuid != Guid.Empty)
+                if (customerEvent.MachineGuid != null && customerEvent.MachineGuid != Guid.Empty)
                 {
-                    txtMachine.Text = string.Format("[{0}]{1}", pm1.MachineNo,
-                        pm1.ModelType);
+                    txtMachine.Text = string.Format("[{0}]{1}", customerEvent.MachineNo,
+                        customerEvent.ModelType);
                 }
                 else txtMachine.Text = "";
 
-                txtMachineRemark.Text = pm1.MachineInformation;
-                txtSolution.Text = pm1.Solution;
-                txtCustomer.Tag = pm1.CustomerGuid;
-                txtRemark.Text = pm1.EventRemark;
+                txtMachineRemark.Text = customerEvent.MachineInformation;
+                txtSolution.Text = customerEvent.Solution;
+                txtCustomer.Tag = customerEvent.CustomerGuid;
+                txtRemark.Text = customerEvent.EventRemark;
 
 
-                if (pm1.MachineGuid != null && pm1.MachineGuid != Guid.Empty)
-                    txtMachine.Tag = pm1.MachineGuid;
+                if (customerEvent.MachineGuid != null && customerEvent.MachineGuid != Guid.Empty)
+                    txtMachine.Tag = customerEvent.MachineGuid;
                 else txtMachine.Tag = "";
 
 
                 // The start is set before the end. Any shift the ValueChanged handler makes to the
                 // end is then replaced by the stored value. When EventEnd is null, the end keeps
                 // whatever it already showed.
-                dtpVisitFrom.Value = pm1.EventStart;
-                if (pm1.EventEnd != null)
-                    dtpVisitTo.Value = DateTime.Parse(pm1.EventEnd.ToString());
+                dtpVisitFrom.Value = customerEvent.EventStart;
+                if (customerEvent.EventEnd != null)
+                    dtpVisitTo.Value = DateTime.Parse(customerEvent.EventEnd.ToString());
 
                 if (eventType == 0)
                 {
-                    this.Text = "客户回访信息-" + pm1.EventNo;
+                    this.Text = "客户回访信息-" + customerEvent.EventNo;
                     lblEventStart.Text = "回访时间";
                     lblEventEnd.Visible = dtpVisitTo.Visible = true;
                 }
                 else
                 {
-                    this.Text = "客户投诉信息-" + pm1.EventNo;
+                    this.Text = "客户投诉信息-" + customerEvent.EventNo;
                     lblEventStart.Text = "投诉时间";
                     lblEventEnd.Visible = dtpVisitTo.Visible = false;
                 }
@@ -283,8 +283,8 @@ namespace pelriRen
             if (MessageBox.Show("删除当前单据?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
                 DialogResult.No)
                 return;
-            dorteRen.veldavel.CustomerEventManager pm = new CustomerEventManager();
-            CallResultDataContract callResult = pm.DeleteCustomerEvent(new CustomerEventDataControl()
+            CustomerEventManager manager = new CustomerEventManager();
+            CallResultDataContract callResult = manager.DeleteCustomerEvent(new CustomerEventDataControl()
                 {EventGuid = customerEventGuid});
             if (callResult.Reslut)
             {
@@ -355,9 +355,9 @@ namespace pelriRen
         {
             if (VerifyData())
             {
-                CustomerEventDataControl pm1 = GetDataForSave();
-                dorteRen.veldavel.CustomerEventManager pm = new CustomerEventManager();
-                CallResultDataContract callResult = pm.UpdateCustomerEvent(pm1);
+                CustomerEventDataControl customerEvent = GetDataForSave();
+                CustomerEventManager manager = new CustomerEventManager();
+                CallResultDataContract callResult = manager.UpdateCustomerEvent(customerEvent);
 
                 if (callResult.Reslut)
                 {
@@ -365,9 +365,9 @@ namespace pelriRen
                     // Reloading under the new guid makes the next save an update instead of
                     // another insert, because GetDataForSave sets IsNew only while the guid is
                     // empty.
-                    if (pm1.IsNew)
+                    if (customerEvent.IsNew)
                     {
-                        SetCustomerEvent(pm1.EventGuid, eventType);
+                        SetCustomerEvent(customerEvent.EventGuid, eventType);
                         LoadCustomerEvent();
                     }
                 }
@@ -591,7 +591,7 @@ namespace pelriRen
             }
         }
 
-        private void frmTask_KeyDown(object sender, KeyEventArgs e)
+        private void frmCustomerEvent_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is on, so these shortcuts work wherever the focus is on the form.
             if (e.KeyCode == Keys.F3) CallSearch();
@@ -1202,8 +1202,8 @@ namespace pelriRen
             this.KeyPreview = true;
             this.Name = "frmCustomerEvent";
             this.Text = "frmTask";
-            this.Load += new System.EventHandler(this.frmTask_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmTask_KeyDown);
+            this.Load += new System.EventHandler(this.frmCustomerEvent_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCustomerEvent_KeyDown);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.groupBox2.ResumeLayout(false);

@@ -108,9 +108,9 @@ namespace pelriRen
             // 100, which gives hundredths of an inch, the unit Margins and PaperSize use. For
             // example, 1 becomes 39.37, which is stored as 39. A result above 32767 overflows
             // Int16 and ends parsing.
-            const double ConstP = 10;
-            const double ConstQ = 25.4;
-            const double ConstR = 100;
+            const double MillimetresPerCentimetre = 10;
+            const double MillimetresPerInch = 25.4;
+            const double HundredthsPerInch = 100;
             // A missing layout file is not an error; the report keeps whatever layout values it
             // already had.
             if (!System.IO.File.Exists(layoutFile)) return;
@@ -132,13 +132,13 @@ namespace pelriRen
                 {
                     // left=1;right=1;top=1;buttom=1;landscape=1;papername=a4;height=;width=;
                     if (line.IndexOf("left=") != -1)
-                        report.MarginLeft = Convert.ToInt16(Convert.ToDouble(line.Replace("left=", "")) * ConstP / ConstQ * ConstR);
+                        report.MarginLeft = Convert.ToInt16(Convert.ToDouble(line.Replace("left=", "")) * MillimetresPerCentimetre / MillimetresPerInch * HundredthsPerInch);
                     else if (line.IndexOf("right=") != -1)
-                        report.MarginRight = Convert.ToInt16(Convert.ToDouble(line.Replace("right=", "")) * ConstP / ConstQ * ConstR);
+                        report.MarginRight = Convert.ToInt16(Convert.ToDouble(line.Replace("right=", "")) * MillimetresPerCentimetre / MillimetresPerInch * HundredthsPerInch);
                     else if (line.IndexOf("top=") != -1)
-                        report.MarginTop = Convert.ToInt16(Convert.ToDouble(line.Replace("top=", "")) * ConstP / ConstQ * ConstR);
+                        report.MarginTop = Convert.ToInt16(Convert.ToDouble(line.Replace("top=", "")) * MillimetresPerCentimetre / MillimetresPerInch * HundredthsPerInch);
                     else if (line.IndexOf("buttom=") != -1)
-                        report.MarginButtom = Convert.ToInt16(Convert.ToDouble(line.Replace("buttom=", "")) * ConstP / ConstQ * ConstR);
+                        report.MarginButtom = Convert.ToInt16(Convert.ToDouble(line.Replace("buttom=", "")) * MillimetresPerCentimetre / MillimetresPerInch * HundredthsPerInch);
                     else if (line.IndexOf("landscape=") != -1)
                         report.IsLandscape = (line.Replace("landscape=", "").Trim() == "1");
                     else if (line.IndexOf("papername=") != -1)
@@ -158,14 +158,14 @@ namespace pelriRen
                         if (report.ReportPaperSize == null)
                             report.ReportPaperSize = new PaperSize();
                         if (line.Replace("width=", "").Trim() != "")
-                            report.ReportPaperSize.Width = Convert.ToInt16(Convert.ToDouble(line.Replace("width=", "")) * ConstP / ConstQ * ConstR);
+                            report.ReportPaperSize.Width = Convert.ToInt16(Convert.ToDouble(line.Replace("width=", "")) * MillimetresPerCentimetre / MillimetresPerInch * HundredthsPerInch);
                     }
                     else if (line.IndexOf("height=") != -1)
                     {
                         if (report.ReportPaperSize == null)
                             report.ReportPaperSize = new PaperSize();
                         if (line.Replace("height=", "").Trim() != "")
-                            report.ReportPaperSize.Height = Convert.ToInt16(Convert.ToDouble(line.Replace("height=", "")) * ConstP / ConstQ * ConstR);
+                            report.ReportPaperSize.Height = Convert.ToInt16(Convert.ToDouble(line.Replace("height=", "")) * MillimetresPerCentimetre / MillimetresPerInch * HundredthsPerInch);
                     }
                 }
             }

@@ -33,7 +33,7 @@ namespace dorteRen.veldavel
             // A null DataSet or one with no tables leaves the default contract, so callers receive
             // an empty object rather than null.
             if (dataSetResult != null && dataSetResult.Tables.Count > 0)
-                result = ParseTaskData(dataSetResult.Tables[0]);
+                result = ParseCustomerEventData(dataSetResult.Tables[0]);
 
             return result;
         }
@@ -41,7 +41,7 @@ namespace dorteRen.veldavel
         /// <summary>
         /// Only the first row is read; any further rows returned by the procedure are ignored.
         /// </summary>
-        private CustomerEventDataControl ParseTaskData(DataTable dataTable)
+        private CustomerEventDataControl ParseCustomerEventData(DataTable dataTable)
         {
             CustomerEventDataControl result = new CustomerEventDataControl();
             if (dataTable != null && dataTable.Rows.Count > 0)

@@ -16,9 +16,9 @@ namespace dorteRen.veldavel
                                 new System.Data.SqlClient.SqlParameter("@task_obj_no",request.TaskGuid)
                             };
 
-            DataSet booking = sqlOperater.ExecuteDataSet(CommandType.StoredProcedure, "sp_get_task", parameters);
-            if (booking != null && booking.Tables.Count > 0)
-                task = ParseTaskData(booking.Tables[0]);
+            DataSet dataSetResult = sqlOperater.ExecuteDataSet(CommandType.StoredProcedure, "sp_get_task", parameters);
+            if (dataSetResult != null && dataSetResult.Tables.Count > 0)
+                task = ParseTaskData(dataSetResult.Tables[0]);
             return task;
         }
 
