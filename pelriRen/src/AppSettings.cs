@@ -1,7 +1,6 @@
 using System;
 using System.Configuration;
 using System.Linq;
-using System.Linq;
 using System.Drawing;
 
 using dorteRen.DataContract;

@@ -160,7 +160,7 @@ namespace pelriRen
                 // whatever it already showed.
                 dtpVisitFrom.Value = customerEvent.EventStart;
                 if (customerEvent.EventEnd != null)
-                    dtpVisitTo.Value = DateTime.Parse(customerEvent.EventEnd.ToString());
+                    dtpVisitTo.Value = customerEvent.EventEnd.Value;
 
                 if (eventType == 0)
                 {
@@ -380,7 +380,6 @@ namespace pelriRen
 
         private bool VerifyData()
         {
-            Boolean result = false;
             // The number checks run only when taskNumberAuto is "0". The duplicate check applies
             // only to records not yet saved.
             if (PublicSetting.taskNumberAuto == "0")
@@ -414,8 +413,7 @@ namespace pelriRen
                 return false;
             }
 
-            result = true;
-            return result;
+            return true;
         }
 
         private bool ExistsNo(string strNo)

@@ -286,7 +286,7 @@ namespace pelriRen
                         };
                         if (!string.IsNullOrEmpty(row["row_no"].ToString()))
                         {
-                            dataContract.RowNo = new int?(Convert.ToInt32(row["row_no"]));
+                            dataContract.RowNo = Convert.ToInt32(row["row_no"]);
                         }
                         else
                         {

@@ -179,7 +179,6 @@ namespace pelriRen
         /// </summary>
         private void LoadTitle()
         {
-            dorteRen.veldavel.SettingManager oSetManger = new dorteRen.veldavel.SettingManager();
             //读取客户界面标题
             this.txtCustomerInfo01.Text = PublicSetting.customerInfo01;
             this.txtCustomerInfo02.Text = PublicSetting.customerInfo02;

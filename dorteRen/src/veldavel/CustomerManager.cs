@@ -161,9 +161,6 @@ namespace dorteRen.veldavel
         /// </summary>
         public DataSet GetCustomerMachine(CustomerDataContract request)
         {
-            // This object is never used; the method returns the DataSet directly.
-            CustomerDataContract result = new CustomerDataContract();
-
             SqlParameter[] parameters = new SqlParameter[1];
             parameters[0] = new SqlParameter("@customer_obj_no", request.CustomerGuid);
             // Unlike GetCustomer, a null result here reaches the caller unchanged.
@@ -188,8 +185,6 @@ namespace dorteRen.veldavel
         /// <returns></returns>
         public DataSet GetCustomerInformationAll(CustomerDataContract request)
         {
-            CustomerDataContract result = new CustomerDataContract();
-
             SqlParameter[] parameters = new SqlParameter[1];
             parameters[0] = new SqlParameter("@customer_obj_no", request.CustomerGuid);
             // The DataSet is returned without inspection, so its shape depends entirely on the

@@ -14,8 +14,8 @@ namespace dorteRen.veldavel
 
             string queryText = "select technician_name from technician where sys_user in(1,2,9) and active = 1 and technician_no = @technician_no and password = @password";
             SqlParameter[] parameters ={
-                                new System.Data.SqlClient.SqlParameter("@technician_no",(object)loginUser.No ?? string.Empty),
-                                new System.Data.SqlClient.SqlParameter("@password",(object)loginUser.Password ?? string.Empty)
+                                new System.Data.SqlClient.SqlParameter("@technician_no",loginUser.No ?? string.Empty),
+                                new System.Data.SqlClient.SqlParameter("@password",loginUser.Password ?? string.Empty)
                             };
 
             object obj = sqlOperater.ExecuteScalar(CommandType.Text, queryText, parameters);
