@@ -91,7 +91,7 @@ namespace pelriRen
         private void LoadInterfaceStaticData()
         {
             dorteRen.veldavel.DataListManager dataListManager = new dorteRen.veldavel.DataListManager();
-            System.Data.DataSet ds = dataListManager.GetDataList("901");
+            System.Data.DataSet ds = dataListManager.GetDataList(ConstDataList.Area);
             if (ds != null)
             {
                 if (ds.Tables.Count > 0)
